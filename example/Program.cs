@@ -4,7 +4,7 @@ using Vuforia;
 
 var card = Scene.Card(args.Length > 0 ? args[0] : null);
 var camera = Scene.ArCamera("videos\\intro.mp4");
-var player = card.content.Find("VideoPlayer").GetComponent<VideoPlayer>();
+var player = Scene.Player(card);
 void Print() => System.Console.WriteLine($"card {player.url} playing {player.isPlaying} scale {card.content.localScale.x} shown {card.content.gameObject.activeSelf}; camera {camera.GetComponent<VideoPlayer>().url} {CameraDevice.Instance.focusMode}");
 
 card.OnTargetTracked();
@@ -18,7 +18,9 @@ Print();
 
 public static class Scene
 {
-    public static LearningCardController Card(string url, string videoFilename = "card.mp4")
+    public static VideoPlayer Player(LearningCardController card) => card.content.Find("VideoPlayer").GetComponent<VideoPlayer>();
+
+    public static LearningCardController Card(string url)
     {
         var content = new GameObject("Content");
         new GameObject("VideoPlayer").AddComponent<VideoPlayer>().transform.parent = content.transform;
@@ -27,7 +29,7 @@ public static class Scene
         var card = new GameObject("Card").AddComponent<LearningCardController>();
         card.content = content.transform;
         card.url = url;
-        card.videoFilename = videoFilename;
+        card.videoFilename = "card.mp4";
         card.gameObject.SendMessage("Start");
         return card;
     }

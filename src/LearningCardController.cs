@@ -19,14 +19,13 @@ public class LearningCardController : MonoBehaviour
         var videoPlayerTransform = content.Find("VideoPlayer");
         videoPlayer = videoPlayerTransform.GetComponent<VideoPlayer>();
         movieQuad = content.Find("MovieQuad");
-        // Only an empty or null url falls back to the bundled file, so a url set in the Inspector
-        // is kept as given.
+        // Only an empty or null url falls back to the bundled file; the player gets url either way.
         if (url == "" || url == null)
         {
             Debug.Log("url empty");
             url = Application.streamingAssetsPath + "/videos/" + videoFilename;
-            videoPlayer.url = url;
         }
+        videoPlayer.url = url;
     }
 
     // Update is called once per frame

@@ -17,7 +17,7 @@ public class VideoPlayerPlayFromStreamingAssets : MonoBehaviour
             VideoPlayer.source = VideoSource.Url;
             VideoPlayer.playOnAwake = true;
             // Backslashes become forward slashes, so "videos\\a.mp4" gives ".../videos/a.mp4".
-            VideoPlayer.url = Application.streamingAssetsPath + "/" + URL.Replace("\\", "/");
+            VideoPlayer.url = LoadFromStreamingAssets ? Application.streamingAssetsPath + "/" + URL.Replace("\\", "/") : URL;
 
             VideoPlayer.Play();
         }

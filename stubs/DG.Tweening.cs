@@ -1,4 +1,4 @@
-// Stand-in for DOTween: with no engine frames to spread a tween over, it ends at once.
+// Stand-in for DOTween: with no engine frames, a tween ends at once.
 namespace DG.Tweening;
 
 public static class ShortcutExtensions

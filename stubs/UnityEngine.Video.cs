@@ -1,4 +1,4 @@
-// Stand-in for Unity's VideoPlayer: keeps the state its callers set; nothing is decoded.
+// Stand-in for Unity's VideoPlayer: keeps the state its callers set.
 namespace UnityEngine.Video;
 
 public enum VideoSource { Url }

@@ -1,4 +1,4 @@
-// Stand-in for Vuforia's AR camera: keeps the focus mode last set; there is no device.
+// Stand-in for Vuforia's AR camera: keeps the focus mode last set.
 namespace Vuforia;
 
 public class CameraDevice

@@ -5,8 +5,6 @@ using static Vuforia.CameraDevice;
 
 public class LearningCardTests
 {
-    static VideoPlayer Player(LearningCardController card) => card.content.Find("VideoPlayer").GetComponent<VideoPlayer>();
-
     static void Touch(GameObject target, TouchPhase phase)
     {
         Input.touches = new[] { new Touch { phase = phase } };
@@ -16,7 +14,8 @@ public class LearningCardTests
     [Fact]
     public void CardUrl()
     {
-        Assert.Equal("Assets/StreamingAssets/videos/a.mp4", Player(Scene.Card("", "a.mp4")).url);
+        Assert.Equal("Assets/StreamingAssets/videos/card.mp4", Scene.Player(Scene.Card("")).url);
+        Assert.Equal("http://localhost/v.mp4", Scene.Player(Scene.Card("http://localhost/v.mp4")).url);
     }
 
     [Fact]
@@ -25,7 +24,7 @@ public class LearningCardTests
         var card = Scene.Card(null);
         card.OnTargetTracked();
         Assert.True(card.content.gameObject.activeSelf);
-        Assert.True(Player(card).isPrepared);
+        Assert.True(Scene.Player(card).isPrepared);
         Assert.Equal(Vector3.one, card.content.localScale);
         card.OnTargetLost();
         Assert.False(card.content.gameObject.activeSelf);
@@ -36,18 +35,20 @@ public class LearningCardTests
     {
         var card = Scene.Card(null);
         Touch(card.gameObject, TouchPhase.Began);
-        Assert.True(Player(card).isPlaying);
+        Assert.True(Scene.Player(card).isPlaying);
         Touch(card.gameObject, TouchPhase.Stationary);
-        Assert.True(Player(card).isPlaying);
+        Assert.True(Scene.Player(card).isPlaying);
         Touch(card.gameObject, TouchPhase.Began);
-        Assert.False(Player(card).isPlaying);
+        Assert.False(Scene.Player(card).isPlaying);
     }
 
-    [Fact]
-    public void StreamingAssetsUrlPlays()
+    [Theory]
+    [InlineData("videos\\b.mp4", true, "Assets/StreamingAssets/videos/b.mp4")]
+    [InlineData("http://localhost/v.mp4", false, "http://localhost/v.mp4")]
+    public void StreamingAssetsUrlPlays(string url, bool loadFromStreamingAssets, string played)
     {
-        var player = Scene.ArCamera("videos\\b.mp4").GetComponent<VideoPlayer>();
-        Assert.Equal("Assets/StreamingAssets/videos/b.mp4", player.url);
+        var player = Scene.ArCamera(url, loadFromStreamingAssets).GetComponent<VideoPlayer>();
+        Assert.Equal(played, player.url);
         Assert.True(player.isPlaying);
     }
 
