@@ -16,8 +16,7 @@ public class LearningCardController : MonoBehaviour
 
     void Start()
     {
-        var videoPlayerTransform = content.Find("VideoPlayer");
-        videoPlayer = videoPlayerTransform.GetComponent<VideoPlayer>();
+        videoPlayer = content.Find("VideoPlayer").GetComponent<VideoPlayer>();
         movieQuad = content.Find("MovieQuad");
         // Only an empty or null url falls back to the bundled file; the player gets url either way.
         if (url == "" || url == null)
