@@ -11,15 +11,15 @@ public class VideoPlayerPlayFromStreamingAssets : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        var VideoPlayer = this.gameObject.GetComponent<VideoPlayer>();
-        if (VideoPlayer != null)
+        var videoPlayer = this.gameObject.GetComponent<VideoPlayer>();
+        if (videoPlayer != null)
         {
-            VideoPlayer.source = VideoSource.Url;
-            VideoPlayer.playOnAwake = true;
+            videoPlayer.source = VideoSource.Url;
+            videoPlayer.playOnAwake = true;
             // Backslashes become forward slashes, so "videos\\a.mp4" gives ".../videos/a.mp4".
-            VideoPlayer.url = LoadFromStreamingAssets ? Application.streamingAssetsPath + "/" + URL.Replace("\\", "/") : URL;
+            videoPlayer.url = LoadFromStreamingAssets ? Application.streamingAssetsPath + "/" + URL.Replace("\\", "/") : URL;
 
-            VideoPlayer.Play();
+            videoPlayer.Play();
         }
     }
 
